@@ -21,6 +21,7 @@ stop() {
 
 serve() { # $1: the site's root
     trap stop EXIT
+    trap exit INT TERM
     mono build/TdsServer.exe 1433 src/App_Data/hotel.sql > build/tds.log 2>&1 &
     pids+=($!)
     fastcgi-mono-server4 /applications=/:"$1"/ /socket=tcp:127.0.0.1:9000 > build/fastcgi.log 2>&1 &

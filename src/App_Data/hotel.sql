@@ -9,7 +9,7 @@ CREATE TABLE Hot_HotelRooms (HotelID INT, RoomNo NVARCHAR(10), Category NVARCHAR
 INSERT INTO Hot_HotelDetails VALUES (1, 'Hotel Sonar Bangla', 'Image_Folder/hotel1.jpg', '12 Park Street, Kolkata',
     'A quiet hotel by the lake.
 Every room faces the water.', 'Near Salt Lake Stadium.
-2 km from the airport.', '12:00 PM', '11:00 AM',
+ 2 km from the airport.', '12:00 PM', '11:00 AM',
     'Third night free in December.', 'Image_Folder/rules1.htm', 'Free breakfast and airport pick-up.', 4, 22.5726, 88.3639);
 INSERT INTO Hot_HotelDetails VALUES (2, 'Hotel Plain Stay', 'Image_Folder/hotel2.jpg', '5 Mall Road, Darjeeling',
     'Rooms only.', '', '10:00 AM', '09:00 AM', '', '', '', 1, NULL, NULL);
