@@ -46,7 +46,7 @@ http {
 CONF
     nginx -c "$top/build/nginx.conf"
     for _ in $(seq 120); do
-        curl -s -o /dev/null http://127.0.0.1:8080/CustomerViewHotelDetails.aspx && return
+        [ "$(curl -s -o /dev/null -w '%{http_code}' 'http://127.0.0.1:8080/CustomerViewHotelDetails.aspx?HotelID=1')" = 200 ] && return
         sleep 1
     done
     echo "the site did not start" >&2

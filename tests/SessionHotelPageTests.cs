@@ -36,16 +36,16 @@ public class SessionHotelPageTests
     public void SearchKeepsDatesInOrderAndGoesToTheHotelSearch()
     {
         Visitor v = new Visitor().Session(Alpha).Get("CustomerViewHotelDetails.aspx");
-        v.Post("txt_chkin", "12/20/2026", "txt_chkout", "12/19/2026", "Drp_Person", "2", "ddl_room_catagory", "Double", "ImageButton2.x", "4", "ImageButton2.y", "4");
+        v.Post("txt_chkin", "12/20/2026", "txt_chkout", "12/19/2026", "Drp_Person", "2", "ddl_room_catagory", "Single", "ImageButton2.x", "4", "ImageButton2.y", "4");
         Assert.Null(v.Location);
         Assert.Contains(">Alpha Residency</span>", v.Html);
 
-        v.Post("txt_chkin", "12/20/2026", "txt_chkout", "12/22/2026", "Drp_Person", "2", "ddl_room_catagory", "Double", "ImageButton2.x", "4", "ImageButton2.y", "4");
+        v.Post("txt_chkin", "12/20/2026", "txt_chkout", "12/22/2026", "Drp_Person", "2", "ddl_room_catagory", "Single", "ImageButton2.x", "4", "ImageButton2.y", "4");
         Assert.Equal("/SearchHotel.aspx", v.Location);
         v.Get("CustomerViewHotelDetails.aspx");
         Assert.Matches("value=\"12/20/2026 [^\"]+\" name=\"txt_chkin\"", v.Html);
         Assert.Matches("value=\"12/22/2026 [^\"]+\" name=\"txt_chkout\"", v.Html);
-        Assert.Contains("<option selected=\"selected\" value=\"Double\">Double</option>", v.Html);
+        Assert.Contains("<option selected=\"selected\" value=\"Single\">Single</option>", v.Html);
     }
 
     [Fact]
