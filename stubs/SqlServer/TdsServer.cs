@@ -1,6 +1,6 @@
 // Stand-in for Microsoft SQL Server, which can't be had on this machine. It speaks as much TDS 7.4
-// as the site's SqlClient uses (PRELOGIN without encryption, LOGIN7, SQL batches, sp_executesql with
-// nvarchar and int parameters, result sets, done and error tokens) and hands every statement, with
+// as the site's SqlClient uses (PRELOGIN without encryption, LOGIN7, sp_executesql with nvarchar
+// parameters, result sets, done and error tokens) and hands every statement, with
 // its parameters, to an in-memory SQLite database (Mono.Data.Sqlite), which does the real work.
 // Usage: mono TdsServer.exe <port on 127.0.0.1> <script.sql loaded at start>
 using System;
@@ -48,7 +48,6 @@ public class TdsServer
                 {
                     case 0x12: PreLogin(w); break;
                     case 0x10: LoginAck(w); break;
-                    case 0x01: Run(w, Encoding.Unicode.GetString(message, Headers(message), message.Length - Headers(message)), new Dictionary<string, object>()); break;
                     case 0x03: Rpc(w, message); break;
                     case 0x06: Done(w, 0x20, 0); break; // attention: acknowledged
                 }
@@ -124,15 +123,10 @@ public class TdsServer
         Done(w, 0, 0);
     }
 
-    static int Headers(byte[] message)
-    {
-        return BitConverter.ToInt32(message, 0);
-    }
-
     // sp_executesql: the statement, the parameters' declaration, then each named parameter.
     static void Rpc(BinaryWriter w, byte[] m)
     {
-        int p = Headers(m);
+        int p = BitConverter.ToInt32(m, 0); // past ALL_HEADERS
         int nameLength = BitConverter.ToUInt16(m, p);
         p += nameLength == 0xFFFF ? 4 : 2 + nameLength * 2;
         p += 2;
@@ -142,29 +136,16 @@ public class TdsServer
         {
             string name = Encoding.Unicode.GetString(m, p + 1, m[p] * 2);
             p += 1 + m[p] * 2 + 1;
-            object value;
-            byte type = m[p++];
-            if (type == 0xE7)
+            if (m[p] != 0xE7)
             {
-                p += 2 + 5;
-                int length = BitConverter.ToUInt16(m, p);
-                p += 2;
-                value = length == 0xFFFF ? null : Encoding.Unicode.GetString(m, p, length);
-                p += length == 0xFFFF ? 0 : length;
-            }
-            else if (type == 0x26)
-            {
-                int length = m[p + 1];
-                p += 2;
-                value = length == 0 ? (object)null : length == 8 ? BitConverter.ToInt64(m, p) : length == 4 ? BitConverter.ToInt32(m, p) : length == 2 ? BitConverter.ToInt16(m, p) : m[p];
-                p += length;
-            }
-            else
-            {
-                Error(w, "Parameter type 0x" + type.ToString("X2") + " is not served by the stand-in.");
+                Error(w, "Parameter type 0x" + m[p].ToString("X2") + " is not served by the stand-in.");
                 return;
             }
-            if (sql == null) sql = (string)value;
+            int length = BitConverter.ToUInt16(m, p + 1 + 2 + 5); // after type, maximum length and collation
+            p += 1 + 2 + 5 + 2;
+            string value = length == 0xFFFF ? null : Encoding.Unicode.GetString(m, p, length);
+            p += length == 0xFFFF ? 0 : length;
+            if (sql == null) sql = value;
             else if (name != "") parameters[name] = value;
         }
         Run(w, sql, parameters);
