@@ -909,11 +909,8 @@ public partial class CustomerViewHotelDetails : System.Web.UI.Page
     // The e-mail (Hotel_Owner) of the hotel with this user name, which Session["hotelm"] holds.
     private string HotelEmail(string userName)
     {
-        SqlDataAdapter adapter = new SqlDataAdapter("select Hotel_Owner from Hotel_Reg where UserName=@UserName", CommonConnection.Connection());
-        adapter.SelectCommand.Parameters.AddWithValue("@UserName", userName);
-        DataTable dt = new DataTable();
-        adapter.Fill(dt);
-        return dt.Rows[0]["Hotel_Owner"].ToString();
+        DataSet ds = CommonConnection.Rows("select Hotel_Owner from Hotel_Reg where UserName=@UserName", "@UserName", userName);
+        return ds.Tables[0].Rows[0]["Hotel_Owner"].ToString();
     }
 
     public void lblImage(String UserNm)

@@ -7,6 +7,6 @@ public class AddHotelRoom
     // The features that the hotel's owner listed, one row each.
     public DataSet GetOwnerHotelFeatures()
     {
-        return CommonConnection.HotelRows("select Hotel_Features from Hot_HotelFeatures where HotelID=@HotelID", HotelID);
+        return CommonConnection.Rows("select Hotel_Features from Hot_HotelFeatures where HotelID=@HotelID", "@HotelID", HotelID);
     }
 }

@@ -10,11 +10,11 @@ public class CommonConnection
         return ConfigurationManager.ConnectionStrings["HotelConnection"].ConnectionString;
     }
 
-    // The rows that a query selects for one hotel, passed as @HotelID.
-    public static DataSet HotelRows(string query, string hotelID)
+    // The rows that a query with one parameter selects.
+    public static DataSet Rows(string query, string parameter, string value)
     {
         SqlDataAdapter da = new SqlDataAdapter(query, Connection());
-        da.SelectCommand.Parameters.AddWithValue("@HotelID", hotelID);
+        da.SelectCommand.Parameters.AddWithValue(parameter, value);
         DataSet ds = new DataSet();
         da.Fill(ds);
         return ds;

@@ -7,6 +7,6 @@ public class GetRoomBooking
     // The hotel's room categories, each once.
     public DataSet RoomCatagoryCount()
     {
-        return CommonConnection.HotelRows("select distinct Category from Hot_HotelRooms where HotelID=@HotelID order by Category", HotelID);
+        return CommonConnection.Rows("select distinct Category from Hot_HotelRooms where HotelID=@HotelID order by Category", "@HotelID", HotelID);
     }
 }

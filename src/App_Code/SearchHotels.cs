@@ -7,6 +7,6 @@ public class SearchHotels
     // The hotel's own row: name, photo, address, description, location, times, offers, rules, features, star and position.
     public DataSet GetHotelDetails1()
     {
-        return CommonConnection.HotelRows("select * from Hot_HotelDetails where HotelID=@HotelID", HotelID);
+        return CommonConnection.Rows("select * from Hot_HotelDetails where HotelID=@HotelID", "@HotelID", HotelID);
     }
 }
