@@ -101,10 +101,10 @@ public partial class CustomerViewHotelDetails : System.Web.UI.Page
             DataSet ds = sh.GetHotelDetails1();
             if (ds.Tables[0].Rows.Count > 0)
             {
-                lbl_nm.Text = ds.Tables[0].Rows[0]["HotelName"].ToString();
+                lbl_nm.Text = HttpUtility.HtmlEncode(ds.Tables[0].Rows[0]["HotelName"].ToString());
                 a_Image.HRef = ds.Tables[0].Rows[0]["ImageURL"].ToString();
                 Image_show.ImageUrl = ds.Tables[0].Rows[0]["ImageURL"].ToString();
-                lbl_address.Text = ds.Tables[0].Rows[0]["HotelAddress"].ToString();
+                lbl_address.Text = HttpUtility.HtmlEncode(ds.Tables[0].Rows[0]["HotelAddress"].ToString());
                 lbl_description.Text = convert(ds.Tables[0].Rows[0]["HotelDescription"].ToString());
                 lbl_location.Text = convert(ds.Tables[0].Rows[0]["Hotellocation"].ToString());
                 lblhotelcheckintime.Text = ds.Tables[0].Rows[0]["CheckInTime"].ToString();
@@ -205,7 +205,7 @@ public partial class CustomerViewHotelDetails : System.Web.UI.Page
                 }
                 else
                 {
-                    str = str + ss.Substring(i, 1);
+                    str = str + HttpUtility.HtmlEncode(ss.Substring(i, 1));
                     mn1 = "";
                 }
             }
@@ -285,7 +285,7 @@ public partial class CustomerViewHotelDetails : System.Web.UI.Page
                 lat = Convert.ToDouble(ds.Tables[0].Rows[0]["Latitude"].ToString());
                 lng = Convert.ToDouble(ds.Tables[0].Rows[0]["Longitude"].ToString());
                 mapPoint.InfoHTML = ds.Tables[0].Rows[0]["HotelName"].ToString();
-                mapPoint.InfoHTML = "This is <font color='red'><b>'" + ds.Tables[0].Rows[0]["HotelName"].ToString() + "'</b></font>";
+                mapPoint.InfoHTML = "This is <font color='red'><b>'" + HttpUtility.HtmlEncode(ds.Tables[0].Rows[0]["HotelName"].ToString()) + "'</b></font>";
                 mapPoint.ToolTip = ds.Tables[0].Rows[0]["HotelName"].ToString();
             }
             else
@@ -348,6 +348,8 @@ public partial class CustomerViewHotelDetails : System.Web.UI.Page
             }
 
         }
+        catch (System.Threading.ThreadAbortException)
+        { }
         catch
         {
             Session.Clear();
@@ -412,21 +414,22 @@ public partial class CustomerViewHotelDetails : System.Web.UI.Page
             }
             catch (Exception ex)
             {
-                lbl_address.Text = ex.ToString();
+                lbl_address.Text = "The hotel's details could not be loaded.";
             }
         }
     }
     protected void SessionHotel_ImageButton3_Click(object sender, ImageClickEventArgs e)
     {
-        if (Session["search"].ToString() == "yes")
+        if (Convert.ToString(Session["search"]) == "yes")
             Response.Redirect("SearchHotel.aspx");
         else
             Response.Redirect("TopCities.aspx");
     }
     protected void SessionHotel_ImageButton2_Click(object sender, ImageClickEventArgs e)
     {
-        DateTime chkin = Convert.ToDateTime(txt_chkin.Text);
-        DateTime chkout = Convert.ToDateTime(txt_chkout.Text);
+        DateTime chkin, chkout;
+        if (!DateTime.TryParse(txt_chkin.Text, out chkin) || !DateTime.TryParse(txt_chkout.Text, out chkout))
+            return;
 
         if (chkout < chkin)
             return;
@@ -866,6 +869,8 @@ public partial class CustomerViewHotelDetails : System.Web.UI.Page
         }
         catch (Exception ex)
         { }
+        finally
+        { con.Close(); }
     }
     protected void SessionHotel_Previous(object sender, EventArgs e)
     {
@@ -904,6 +909,8 @@ public partial class CustomerViewHotelDetails : System.Web.UI.Page
         }
         catch (Exception ex)
         { }
+        finally
+        { con.Close(); }
     }
 
     // The e-mail (Hotel_Owner) of the hotel with this user name, which Session["hotelm"] holds.

@@ -21,6 +21,7 @@ public class HotelIdPageTests
 
         v.Get("CustomerViewHotelDetails.aspx?HotelID=2");
         Assert.Contains(">Hotel Plain Stay</span>", v.Html);
+        Assert.Contains(">Bed &amp; breakfast.</span>", v.Html);
         Assert.DoesNotContain("Tr_HotelOffers", v.Html);
         Assert.Contains(">NO RULES & REGULATIONS MENTIONED.</a>", v.Html);
         Assert.Contains(">Not Mentioned By Hotel Administrator</span>", v.Html);
@@ -88,6 +89,7 @@ public class HotelIdPageTests
         Visitor v = new Visitor().Session("SEARCHURL=CustomerSearch.aspx%3Fvalue%3D1%26city%3DKolkata").Get("CustomerViewHotelDetails.aspx?HotelID=1");
         v.Post("ImageButton3.x", "4", "ImageButton3.y", "4");
         Assert.Equal("/CustomerSearch.aspx?value=1&city=Kolkata", v.Location);
+        Assert.Contains(">Hotel Sonar Bangla</span>", v.Get("CustomerViewHotelDetails.aspx").Html);
 
         v = new Visitor().Get("CustomerViewHotelDetails.aspx?HotelID=1");
         v.Post("ImageButton3.x", "4", "ImageButton3.y", "4");

@@ -30,6 +30,7 @@ public class SessionHotelPageTests
         Assert.Contains("<a id=\"a_Image\" rel=\"lightbox\" href=\"Image_Folder/Nophoto.jpg\">", v.Html);
 
         Assert.Equal("/Welcome.aspx", v.Session("hotelm=alpha@hotels.test&hotelnm=alpha&login=No").Get("CustomerViewHotelDetails.aspx").Location);
+        Assert.DoesNotContain("Exception", v.Session("hotelm=alpha@hotels.test&hotelnm=alpha").Get("CustomerViewHotelDetails.aspx").Html);
     }
 
     [Fact]
@@ -39,6 +40,7 @@ public class SessionHotelPageTests
         v.Post("txt_chkin", "12/20/2026", "txt_chkout", "12/19/2026", "Drp_Person", "2", "ddl_room_catagory", "Single", "ImageButton2.x", "4", "ImageButton2.y", "4");
         Assert.Null(v.Location);
         Assert.Contains(">Alpha Residency</span>", v.Html);
+        Assert.Null(v.Post("txt_chkin", "", "txt_chkout", "12/22/2026", "Drp_Person", "2", "ddl_room_catagory", "Single", "ImageButton2.x", "4", "ImageButton2.y", "4").Location);
 
         v.Post("txt_chkin", "12/20/2026", "txt_chkout", "12/22/2026", "Drp_Person", "2", "ddl_room_catagory", "Single", "ImageButton2.x", "4", "ImageButton2.y", "4");
         Assert.Equal("/SearchHotel.aspx", v.Location);
@@ -53,7 +55,7 @@ public class SessionHotelPageTests
     {
         Visitor v = new Visitor().Session(Alpha + "&search=yes").Get("CustomerViewHotelDetails.aspx");
         Assert.Equal("/SearchHotel.aspx", v.Post("ImageButton3.x", "4", "ImageButton3.y", "4").Location);
-        v.Session(Alpha + "&search=no").Get("CustomerViewHotelDetails.aspx");
+        v.Session(Alpha).Get("CustomerViewHotelDetails.aspx");
         Assert.Equal("/TopCities.aspx", v.Post("ImageButton3.x", "4", "ImageButton3.y", "4").Location);
     }
 

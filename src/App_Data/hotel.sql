@@ -12,7 +12,7 @@ Every room faces the water.', 'Near Salt Lake Stadium.
  2 km from the airport.', '12:00 PM', '11:00 AM',
     'Third night free in December.', 'Image_Folder/rules1.htm', 'Free breakfast and airport pick-up.', 4, 22.5726, 88.3639);
 INSERT INTO Hot_HotelDetails VALUES (2, 'Hotel Plain Stay', 'Image_Folder/hotel2.jpg', '5 Mall Road, Darjeeling',
-    'Rooms only.', '', '10:00 AM', '09:00 AM', '', '', '', 1, NULL, NULL);
+    'Bed & breakfast.', '', '10:00 AM', '09:00 AM', '', '', '', 1, NULL, NULL);
 INSERT INTO Hot_HotelDetails VALUES (3, 'Hotel River View', 'Image_Folder/hotel3.jpg', '8 Strand Road, Howrah',
     'By the river.', 'Beside the ferry ghat.', '01:00 PM', '12:00 PM', '', '', '', 2, 22.5958, 88.2636);
 INSERT INTO Hot_HotelAlbum VALUES (1, 'Image_Folder/hotel1_lobby.jpg', 'Image_Folder/hotel1_lobby.jpg', 'Lobby');
