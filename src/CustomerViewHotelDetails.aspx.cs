@@ -331,7 +331,7 @@ public partial class CustomerViewHotelDetails : System.Web.UI.Page
         if (Session["HotelId"] == null) { SessionHotel_ImageButton2_Click(sender, e); return; }
         string inn = txt_chkin.Text;
         string out1 = txt_chkout.Text;
-        Response.Redirect("RoomDetailsForCustomer.aspx?HotelId=" + Session["HotelId"].ToString() + "&RoomType=" + ddl_room_catagory.SelectedItem.Text + "&in=" + inn + "&out=" + out1 + "&Person=" + Drp_Person.SelectedItem.Text + "");
+        Response.Redirect("RoomDetailsForCustomer.aspx?HotelId=" + Session["HotelId"].ToString() + "&RoomType=" + HttpUtility.UrlEncode(ddl_room_catagory.SelectedItem.Text) + "&in=" + HttpUtility.UrlEncode(inn) + "&out=" + HttpUtility.UrlEncode(out1) + "&Person=" + HttpUtility.UrlEncode(Drp_Person.SelectedItem.Text) + "");
     }
     protected void ImageButton3_Click(object sender, ImageClickEventArgs e)
     {
@@ -510,7 +510,7 @@ public partial class CustomerViewHotelDetails : System.Web.UI.Page
         lbl_description.Text = HttpUtility.HtmlEncode(dt.Rows[0]["Description"].ToString());
         lbl_features.Text = HttpUtility.HtmlEncode(dt.Rows[0]["Hotel_info"].ToString());
 
-        if (dt.Rows[0]["Image1"].ToString() == "")
+        if (dt.Rows[0]["Image1"].ToString() == "" || dt.Rows[0]["Image1"].ToString() == "No Photo")
         {
             Image_show.ImageUrl = "~/Image_Folder/Nophoto.jpg";
             a_Image.HRef = "~/Image_Folder/Nophoto.jpg";
@@ -804,7 +804,7 @@ public partial class CustomerViewHotelDetails : System.Web.UI.Page
                             PlaceHolder_Star.Controls.Add(img);
                         }
                     }
-                    else
+                    else if (dr.GetValue(0).ToString() == "7 Star")
                     {
                         int i = 0;
                         while (i != 7)
@@ -864,6 +864,8 @@ public partial class CustomerViewHotelDetails : System.Web.UI.Page
                     Response.Redirect("SearchHotel.aspx");
                 }
             }
+            else
+                Response.Redirect("SearchHotel.aspx");
 
 
         }
@@ -905,6 +907,8 @@ public partial class CustomerViewHotelDetails : System.Web.UI.Page
                     Response.Redirect("SearchHotel.aspx");
                 }
             }
+            else
+                Response.Redirect("SearchHotel.aspx");
 
         }
         catch (Exception ex)
