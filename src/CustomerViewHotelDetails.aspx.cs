@@ -28,9 +28,9 @@ public partial class CustomerViewHotelDetails : System.Web.UI.Page
             GoogleMap();
             if (!Page.IsPostBack)
             {
-                GetRoomBooking hood = new GetRoomBooking();
-                hood.HotelID = Session["HotelID"].ToString();
-                DataSet ds = hood.RoomCatagoryCount();
+                GetRoomBooking grb = new GetRoomBooking();
+                grb.HotelID = Session["HotelID"].ToString();
+                DataSet ds = grb.RoomCatagoryCount();
                 int count = ds.Tables[0].Rows.Count;
                 if (count > 0)
                 {
@@ -68,9 +68,9 @@ public partial class CustomerViewHotelDetails : System.Web.UI.Page
 
                     no = Convert.ToInt32(Session["no"].ToString());
                 }
-                string[] a = new string[0];
-                a = (string[])Session["Total"];
-                Session["HotelId"] = a.GetValue(no).ToString();
+                string[] hotelIds = new string[0];
+                hotelIds = (string[])Session["Total"];
+                Session["HotelId"] = hotelIds.GetValue(no).ToString();
                 if (no == 0)
                 {
                     lnk_pre1.Enabled = false;
@@ -80,7 +80,7 @@ public partial class CustomerViewHotelDetails : System.Web.UI.Page
                 {
                     lnk_pre1.Enabled = true;
                 }
-                if (a.Length - 1 == no)
+                if (hotelIds.Length - 1 == no)
                 {
                     lnk_next1.Enabled = false;
                 }
@@ -139,8 +139,8 @@ public partial class CustomerViewHotelDetails : System.Web.UI.Page
                 }
                 try
                 {
-                    int ss = Convert.ToInt32(ds.Tables[0].Rows[0]["Star"].ToString());
-                    for (int i = 0; i < ss; i++)
+                    int stars = Convert.ToInt32(ds.Tables[0].Rows[0]["Star"].ToString());
+                    for (int i = 0; i < stars; i++)
                     {
                         Image im = new Image();
                         im.ID = "NewImage" + i.ToString();
@@ -181,13 +181,13 @@ public partial class CustomerViewHotelDetails : System.Web.UI.Page
         if (msg != "")
         {
             string ss = msg;
-            string mn1 = "";
+            string last = "";
 
             for (int i = 0; i <= ss.Length - 1; i++)
             {
                 if (ss.Substring(i, 1) == " ")
                 {
-                    if (str == "" || mn1 == "br")
+                    if (str == "" || last == "br")
                     {
                         str = str + "&nbsp;";
                     }
@@ -200,13 +200,13 @@ public partial class CustomerViewHotelDetails : System.Web.UI.Page
                 else if (ss.Substring(i, 1) == "\r")
                 {
                     str = str + "<br>";
-                    mn1 = "br";
+                    last = "br";
                     i = i + 1;
                 }
                 else
                 {
                     str = str + HttpUtility.HtmlEncode(ss.Substring(i, 1));
-                    mn1 = "";
+                    last = "";
                 }
             }
         }
@@ -398,7 +398,7 @@ public partial class CustomerViewHotelDetails : System.Web.UI.Page
                     fillhoteloffers();
                     fillhotelrulesandregulation();
                     fillcheckinandcheckouttime();
-                    fillhotelfuture();
+                    fillhotelfeatures();
                     fillcategory();
                     if (Session["Category"] != null)
                     {
@@ -634,7 +634,7 @@ public partial class CustomerViewHotelDetails : System.Web.UI.Page
         { }
     }
 
-    public void fillhotelfuture()
+    public void fillhotelfeatures()
     {
         string query = "";
 
@@ -700,20 +700,20 @@ public partial class CustomerViewHotelDetails : System.Web.UI.Page
 
     public void lblstar(string nm)
     {
-        string query1 = "select Hotel_Star from Hotel_Reg where UserName=@UserName";
+        string query = "select Hotel_Star from Hotel_Reg where UserName=@UserName";
 
         int rowEfectuates;
         try
         {
-            System.Data.SqlClient.SqlCommand cmd1 = new System.Data.SqlClient.SqlCommand(query1, con);
-            cmd1.Parameters.AddWithValue("@UserName", nm);
+            System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand(query, con);
+            cmd.Parameters.AddWithValue("@UserName", nm);
             if (con.State == ConnectionState.Closed)
                 con.Open();
-            rowEfectuates = cmd1.ExecuteNonQuery();
+            rowEfectuates = cmd.ExecuteNonQuery();
             con.Close();
             if (con.State == ConnectionState.Closed)
                 con.Open();
-            System.Data.SqlClient.SqlDataReader dr = cmd1.ExecuteReader();
+            System.Data.SqlClient.SqlDataReader dr = cmd.ExecuteReader();
 
             if (dr.HasRows)
             {
@@ -926,13 +926,13 @@ public partial class CustomerViewHotelDetails : System.Web.UI.Page
 
     public void lblImage(String UserNm)
     {
-        string congrat;
-        congrat = "SELECT Image1 FROM Hotel_Reg where UserName=@UserName";
+        string query;
+        query = "SELECT Image1 FROM Hotel_Reg where UserName=@UserName";
 
         int rowEffected;
         try
         {
-            System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand(congrat, con);
+            System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand(query, con);
             cmd.Parameters.AddWithValue("@UserName", UserNm);
             if (con.State == ConnectionState.Closed)
                 con.Open();
