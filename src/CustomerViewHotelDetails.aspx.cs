@@ -20,7 +20,7 @@ public partial class CustomerViewHotelDetails : System.Web.UI.Page
         if (Request.QueryString["HotelID"] != null)
         {
             Session.Remove("HotelID");
-            Session["HotelId"] = Request.QueryString["HotelID"].ToString();
+            Session["HotelId"] = Request.QueryString["HotelID"];
         }
         if (Session["HotelId"] != null)
         {
@@ -68,9 +68,8 @@ public partial class CustomerViewHotelDetails : System.Web.UI.Page
 
                     no = Convert.ToInt32(Session["no"].ToString());
                 }
-                string[] hotelIds = new string[0];
-                hotelIds = (string[])Session["Total"];
-                Session["HotelId"] = hotelIds.GetValue(no).ToString();
+                string[] hotelIds = (string[])Session["Total"];
+                Session["HotelId"] = hotelIds[no];
                 if (no == 0)
                 {
                     lnk_pre1.Enabled = false;
@@ -180,12 +179,11 @@ public partial class CustomerViewHotelDetails : System.Web.UI.Page
         string str = "";
         if (msg != "")
         {
-            string ss = msg;
             string last = "";
 
-            for (int i = 0; i <= ss.Length - 1; i++)
+            for (int i = 0; i <= msg.Length - 1; i++)
             {
-                if (ss.Substring(i, 1) == " ")
+                if (msg.Substring(i, 1) == " ")
                 {
                     if (str == "" || last == "br")
                     {
@@ -197,7 +195,7 @@ public partial class CustomerViewHotelDetails : System.Web.UI.Page
                     }
 
                 }
-                else if (ss.Substring(i, 1) == "\r")
+                else if (msg.Substring(i, 1) == "\r")
                 {
                     str = str + "<br>";
                     last = "br";
@@ -205,7 +203,7 @@ public partial class CustomerViewHotelDetails : System.Web.UI.Page
                 }
                 else
                 {
-                    str = str + HttpUtility.HtmlEncode(ss.Substring(i, 1));
+                    str = str + HttpUtility.HtmlEncode(msg.Substring(i, 1));
                     last = "";
                 }
             }
@@ -245,9 +243,8 @@ public partial class CustomerViewHotelDetails : System.Web.UI.Page
                 tr_album.Visible = false;
             }
         }
-        catch (Exception ex)
+        catch
         {
-            string message = ex.Message.ToString();
         }
         finally
         {
@@ -284,7 +281,6 @@ public partial class CustomerViewHotelDetails : System.Web.UI.Page
             {
                 lat = Convert.ToDouble(ds.Tables[0].Rows[0]["Latitude"].ToString());
                 lng = Convert.ToDouble(ds.Tables[0].Rows[0]["Longitude"].ToString());
-                mapPoint.InfoHTML = ds.Tables[0].Rows[0]["HotelName"].ToString();
                 mapPoint.InfoHTML = "This is <font color='red'><b>'" + HttpUtility.HtmlEncode(ds.Tables[0].Rows[0]["HotelName"].ToString()) + "'</b></font>";
                 mapPoint.ToolTip = ds.Tables[0].Rows[0]["HotelName"].ToString();
             }
@@ -412,7 +408,7 @@ public partial class CustomerViewHotelDetails : System.Web.UI.Page
                     Response.Redirect("Welcome.aspx");
                 }
             }
-            catch (Exception ex)
+            catch
             {
                 lbl_address.Text = "The hotel's details could not be loaded.";
             }
@@ -446,16 +442,14 @@ public partial class CustomerViewHotelDetails : System.Web.UI.Page
 
     public void fillcategory()
     {
-        string query = "";
-        query = "select Distinct Category from Hotel_Rooms where UserName=@UserName";
-        int rowEfectuates;
+        string query = "select Distinct Category from Hotel_Rooms where UserName=@UserName";
         try
         {
             System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand(query, con);
             cmd.Parameters.AddWithValue("@UserName", UserName);
             if (con.State == ConnectionState.Closed)
                 con.Open();
-            rowEfectuates = cmd.ExecuteNonQuery();
+            cmd.ExecuteNonQuery();
             con.Close();
             SqlDataAdapter adapter = new SqlDataAdapter(cmd);
             DataTable dt = new DataTable();
@@ -528,16 +522,14 @@ public partial class CustomerViewHotelDetails : System.Web.UI.Page
 
     public void fillhotelrulesandregulation()
     {
-        string query = "";
-        query = "select Rules from Hotel_Home where UserName=@UserName";
-        int rowEfectuates;
+        string query = "select Rules from Hotel_Home where UserName=@UserName";
         try
         {
             System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand(query, con);
             cmd.Parameters.AddWithValue("@UserName", UserName);
             if (con.State == ConnectionState.Closed)
                 con.Open();
-            rowEfectuates = cmd.ExecuteNonQuery();
+            cmd.ExecuteNonQuery();
             con.Close();
             if (con.State == ConnectionState.Closed)
                 con.Open();
@@ -563,17 +555,15 @@ public partial class CustomerViewHotelDetails : System.Web.UI.Page
 
     public void fillhoteloffers()
     {
-       String query = "";
-       query = "select offer from Hotel_Reg where UserName=@UserName";
+        string query = "select offer from Hotel_Reg where UserName=@UserName";
        
-        int rowEfectuates;
         try
         {
             System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand(query, con);
             cmd.Parameters.AddWithValue("@UserName", UserName);
             if (con.State == ConnectionState.Closed)
                 con.Open();
-            rowEfectuates = cmd.ExecuteNonQuery();
+            cmd.ExecuteNonQuery();
             con.Close();
             if (con.State == ConnectionState.Closed)
                 con.Open();
@@ -606,16 +596,14 @@ public partial class CustomerViewHotelDetails : System.Web.UI.Page
 
     public void fillcheckinandcheckouttime()
     {
-        string query = "";
-        query = "select CheckIn_Time,CheckOut_Time from Hotel_Reg where Hotel_Owner=@Hotel_Owner";
-        int rowEfectuates;
+        string query = "select CheckIn_Time,CheckOut_Time from Hotel_Reg where Hotel_Owner=@Hotel_Owner";
         try
         {
             System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand(query, con);
             cmd.Parameters.AddWithValue("@Hotel_Owner", email);
             if (con.State == ConnectionState.Closed)
                 con.Open();
-            rowEfectuates = cmd.ExecuteNonQuery();
+            cmd.ExecuteNonQuery();
             con.Close();
             if (con.State == ConnectionState.Closed)
                 con.Open();
@@ -636,18 +624,15 @@ public partial class CustomerViewHotelDetails : System.Web.UI.Page
 
     public void fillhotelfeatures()
     {
-        string query = "";
+        string query = "select Hotel_Features from Hotel_Features where UserName=@UserName";
 
-        query = "select Hotel_Features from Hotel_Features where UserName=@UserName";
-
-        int rowEfectuates;
         try
         {
             System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand(query, con);
             cmd.Parameters.AddWithValue("@UserName", UserName);
             if (con.State == ConnectionState.Closed)
                 con.Open();
-            rowEfectuates = cmd.ExecuteNonQuery();
+            cmd.ExecuteNonQuery();
             con.Close();
             SqlDataAdapter adapter = new SqlDataAdapter(cmd);
             DataTable dt = new DataTable();
@@ -665,18 +650,15 @@ public partial class CustomerViewHotelDetails : System.Web.UI.Page
 
     public void fill_image()
     {
-        string query = "";
+        string query = "select caption,imageurl,imageurl2 from Hotel_Image where Hotel_Email=@Hotel_Email";
 
-        query = "select caption,imageurl,imageurl2 from Hotel_Image where Hotel_Email=@Hotel_Email";
-
-        int rowEfectuates;
         try
         {
             System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand(query, con);
             cmd.Parameters.AddWithValue("@Hotel_Email", email);
             if (con.State == ConnectionState.Closed)
                 con.Open();
-            rowEfectuates = cmd.ExecuteNonQuery();
+            cmd.ExecuteNonQuery();
             con.Close();
             SqlDataAdapter adapter = new SqlDataAdapter(cmd);
             DataTable dt = new DataTable();
@@ -702,14 +684,13 @@ public partial class CustomerViewHotelDetails : System.Web.UI.Page
     {
         string query = "select Hotel_Star from Hotel_Reg where UserName=@UserName";
 
-        int rowEfectuates;
         try
         {
             System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand(query, con);
             cmd.Parameters.AddWithValue("@UserName", nm);
             if (con.State == ConnectionState.Closed)
                 con.Open();
-            rowEfectuates = cmd.ExecuteNonQuery();
+            cmd.ExecuteNonQuery();
             con.Close();
             if (con.State == ConnectionState.Closed)
                 con.Open();
@@ -835,14 +816,13 @@ public partial class CustomerViewHotelDetails : System.Web.UI.Page
         UserName = Convert.ToString(Session["hotelnm"]);
         string query = "select UserName from Hotel_Reg WHERE UserName > @UserName order by UserName";
 
-        int rowEfectuates;
         try
         {
             System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand(query, con);
             cmd.Parameters.AddWithValue("@UserName", UserName);
             if (con.State == ConnectionState.Closed)
                 con.Open();
-            rowEfectuates = cmd.ExecuteNonQuery();
+            cmd.ExecuteNonQuery();
             con.Close();
             if (con.State == ConnectionState.Closed)
                 con.Open();
@@ -878,14 +858,13 @@ public partial class CustomerViewHotelDetails : System.Web.UI.Page
     {
         UserName = Convert.ToString(Session["hotelnm"]);
         string query = "select UserName from Hotel_Reg WHERE UserName < @UserName order by UserName desc";
-        int rowEfectuates;
         try
         {
             System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand(query, con);
             cmd.Parameters.AddWithValue("@UserName", UserName);
             if (con.State == ConnectionState.Closed)
                 con.Open();
-            rowEfectuates = cmd.ExecuteNonQuery();
+            cmd.ExecuteNonQuery();
             con.Close();
             if (con.State == ConnectionState.Closed)
                 con.Open();
@@ -926,17 +905,15 @@ public partial class CustomerViewHotelDetails : System.Web.UI.Page
 
     public void lblImage(String UserNm)
     {
-        string query;
-        query = "SELECT Image1 FROM Hotel_Reg where UserName=@UserName";
+        string query = "SELECT Image1 FROM Hotel_Reg where UserName=@UserName";
 
-        int rowEffected;
         try
         {
             System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand(query, con);
             cmd.Parameters.AddWithValue("@UserName", UserNm);
             if (con.State == ConnectionState.Closed)
                 con.Open();
-            rowEffected = cmd.ExecuteNonQuery();
+            cmd.ExecuteNonQuery();
             con.Close();
 
             SqlDataAdapter adp = new SqlDataAdapter(cmd);
