@@ -8,11 +8,11 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using System.Data.SqlClient;
+
+// The hotel chosen by ?HotelID=n, or by its place (Session["no"]) in the search's list (Session["Total"]).
 public partial class CustomerViewHotelDetails : System.Web.UI.Page
 {
     private int no;
-
-    // Function to convert a text (a text area) into string containing <br> instead of \n
 
     protected void Page_Load(object sender, EventArgs e)
     {
@@ -174,6 +174,7 @@ public partial class CustomerViewHotelDetails : System.Web.UI.Page
             Response.Redirect("CustomerSearch.aspx?value=2&country=--Select--&state=--Select--&district=--Select--&city=--Select--");
         }
     }
+    // Function to convert a text (a text area) into string containing <br> instead of \n
     public static string convert(string msg)
     {
         string str = "";
@@ -353,6 +354,8 @@ public partial class CustomerViewHotelDetails : System.Web.UI.Page
     }
 }
 
+// The hotel that the larger site named in the session (hotelm, hotelnm, login); the page runs these
+// when it holds no HotelId.
 public partial class CustomerViewHotelDetails : System.Web.UI.Page
 {
     string email = "";
